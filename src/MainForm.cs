@@ -324,13 +324,13 @@ namespace TemperatureConverter
 		}
 
 		/// <summary>
-		/// Keeps only digits, signs, exponent "e", dot and comma, and drops every other character
+		/// Keeps only digits, signs, exponent "e" or "E", dot and comma, and drops every other character
 		/// silently, so "12 °C" becomes "12". An input with nothing legal left returns an empty
 		/// string.
 		/// </summary>
 		private string StripBad(string what)
 		{
-			string Legal = "1234567890-+e.,";
+			string Legal = "1234567890-+eE.,";
 			string Result = "";
 			foreach(char c in what){
 				if (Legal.IndexOf(c) > -1){
@@ -606,6 +606,7 @@ namespace TemperatureConverter
 		{
 			AboutForm about = new AboutForm();
 			about.ShowDialog(this);
+			about.Dispose();
 		}
 
 		private void menuExit_Click(object sender, System.EventArgs e)

@@ -118,6 +118,7 @@ namespace TemperatureConverter.Tests
 		{
 			Assert.Equal("12 °C = 12 °C", Convert("12 °C", 0, 0));
 			Assert.Equal("12", Find("ConvertWhat").Text);
+			Assert.Equal("100 °C = 100 °C", Convert("1E2", 0, 0));
 			Assert.Equal("0 °C = 0 °C", Convert("", 0, 0));
 			Assert.Equal("0", Find("ConvertWhat").Text);
 		}
@@ -176,15 +177,17 @@ namespace TemperatureConverter.Tests
 		public void HelpAboutShowsNameAndVersionAndOkCloses()
 		{
 			string shown = null;
-			Form owner = null;
+			Form owner = null, about = null;
 			onDialog = delegate(Form dialog)
 			{
+				about = dialog;
 				owner = dialog.Owner;
 				shown = dialog.Controls["labelName"].Text + " " + dialog.Controls["labelVersion"].Text;
 				((Button)dialog.AcceptButton).PerformClick();
 			};
 			form.Menu.MenuItems[1].MenuItems[3].PerformClick();
 			Assert.Same(form, owner);
+			Assert.True(about.IsDisposed);
 			Assert.Equal("Temperature Converter Version " + typeof(MainForm).Assembly.GetName().Version, shown);
 			Assert.Equal("About Temperature Converter", dismissed[1]);
 		}
